@@ -5,7 +5,7 @@ public class myChangeLevel : MonoBehaviour {
 
 	private float playerDistance;
 
-	public static int randowmLevel;
+	public static int randomLevel;
 
 	public Transform playerPosition;
 
@@ -14,7 +14,7 @@ public class myChangeLevel : MonoBehaviour {
         Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID");
         // Random.Range with int arguments excludes the upper bound, so the value is 0 to 6, one
         // per branch below. It is static so the retry screens can read the same pick.
-        randowmLevel = Random.Range(0, 7);
+        randomLevel = Random.Range(0, 7);
 	}
 	
 	// Update is called once per frame
@@ -28,7 +28,7 @@ public class myChangeLevel : MonoBehaviour {
         // ad and loads the picked level.
         if (playerDistance <= 4)
         {
-            if (randowmLevel == 0)
+            if (randomLevel == 0)
             {
                 // The ad is requested before the scene load. Values 0 to 6 map to level1new to
                 // level7new.
@@ -36,37 +36,37 @@ public class myChangeLevel : MonoBehaviour {
                 Application.LoadLevel("level1new");
             }
 
-            if (randowmLevel == 1)
+            if (randomLevel == 1)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level2new");
             }
 
-            if (randowmLevel == 2)
+            if (randomLevel == 2)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level3new");
             }
 
-            if (randowmLevel == 3)
+            if (randomLevel == 3)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level4new");
             }
 
-            if (randowmLevel == 4)
+            if (randomLevel == 4)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level5new");
             }
 
-            if (randowmLevel == 5)
+            if (randomLevel == 5)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level6new");
             }
 
-            if (randowmLevel == 6)
+            if (randomLevel == 6)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level7new");

@@ -22,43 +22,43 @@ public class myOutOfTimeGameManger : MonoBehaviour {
 		{
             // This reloads the level last picked by myChangeLevel. Static fields keep their value
             // across scene loads, so the pick is still set here.
-            if (myChangeLevel.randowmLevel == 0)
+            if (myChangeLevel.randomLevel == 0)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level1new");
             }
 
-            if (myChangeLevel.randowmLevel == 1)
+            if (myChangeLevel.randomLevel == 1)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level2new");
             }
 
-            if (myChangeLevel.randowmLevel == 2)
+            if (myChangeLevel.randomLevel == 2)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level3new");
             }
 
-            if (myChangeLevel.randowmLevel == 3)
+            if (myChangeLevel.randomLevel == 3)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level4new");
             }
 
-            if (myChangeLevel.randowmLevel == 4)
+            if (myChangeLevel.randomLevel == 4)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level5new");
             }
 
-            if (myChangeLevel.randowmLevel == 5)
+            if (myChangeLevel.randomLevel == 5)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level6new");
             }
 
-            if (myChangeLevel.randowmLevel == 6)
+            if (myChangeLevel.randomLevel == 6)
             {
                 Advertisement.Show();
                 Application.LoadLevel("level7new");

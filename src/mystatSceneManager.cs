@@ -21,37 +21,37 @@ public class mystatSceneManager : MonoBehaviour {
 		if(Input.GetMouseButtonDown(0) && waitASecTimer >= 1.5f)
 		{
             // The same 0 to 6 mapping to level1new through level7new is used as in myChangeLevel.
-            if (myChangeLevel.randowmLevel == 0)
+            if (myChangeLevel.randomLevel == 0)
             {
                 Application.LoadLevel("level1new");
             }
 
-            if (myChangeLevel.randowmLevel == 1)
+            if (myChangeLevel.randomLevel == 1)
             {
                 Application.LoadLevel("level2new");
             }
 
-            if (myChangeLevel.randowmLevel == 2)
+            if (myChangeLevel.randomLevel == 2)
             {
                 Application.LoadLevel("level3new");
             }
 
-            if (myChangeLevel.randowmLevel == 3)
+            if (myChangeLevel.randomLevel == 3)
             {
                 Application.LoadLevel("level4new");
             }
 
-            if (myChangeLevel.randowmLevel == 4)
+            if (myChangeLevel.randomLevel == 4)
             {
                 Application.LoadLevel("level5new");
             }
 
-            if (myChangeLevel.randowmLevel == 5)
+            if (myChangeLevel.randomLevel == 5)
             {
                 Application.LoadLevel("level6new");
             }
 
-            if (myChangeLevel.randowmLevel == 6)
+            if (myChangeLevel.randomLevel == 6)
             {
                 Application.LoadLevel("level7new");
             }

@@ -14,7 +14,7 @@ public class GameTests
         for (int run = 0; run < 200; run++)
         {
             new Game("level1new").Frame();
-            picks.Add(myChangeLevel.randowmLevel);
+            picks.Add(myChangeLevel.randomLevel);
         }
         Assert.Equal(Enumerable.Range(0, 7), picks.OrderBy(pick => pick));
 
@@ -24,7 +24,7 @@ public class GameTests
         game.Command("wait 1");
         Assert.Equal("YOUR_UNITY_ADS_GAME_ID", Advertisement.gameId);
         Assert.Equal("level3new", game.scene);
-        int picked = myChangeLevel.randowmLevel;
+        int picked = myChangeLevel.randomLevel;
         game.Command("move 4");
         Assert.Equal(1, Advertisement.shown);
         Assert.Equal("level" + (picked + 1) + "new", game.scene);
@@ -39,7 +39,7 @@ public class GameTests
             Advertisement.shown = 0;
             Game goal = new Game("level1new");
             goal.Frame();
-            myChangeLevel.randowmLevel = pick;
+            myChangeLevel.randomLevel = pick;
             goal.Command("move 0");
             Assert.Equal(level, goal.scene);
             foreach (string screen in new[] { "outOfTime", "stat" })
@@ -110,7 +110,7 @@ public class GameTests
     public void RetryScreenResetsTheScoreIgnoresEarlyClicksThenReloadsThePick(string screen, float delay, int ads)
     {
         myTextManager.score = 5;
-        myChangeLevel.randowmLevel = 2;
+        myChangeLevel.randomLevel = 2;
         Advertisement.shown = 0;
         Game game = new Game(screen);
         game.Command("click");
